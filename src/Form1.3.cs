@@ -9,7 +9,6 @@ using MI610ThirdEdition.Util;
 using MI610ThirdEdition.Bean;
 using MI610ThirdEdition.Dialog;
 using CCWin;
-using Settuk.KT90.ComponentModel;
 using MI610ThirdEdition.FormUI;
 
 namespace MI610ThirdEdition

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
 using CCWin;
-using Common;
 using MI610ThirdEdition.Bean;
 using MI610ThirdEdition.Configer;
 using MI610ThirdEdition.FormUI;
@@ -286,7 +285,7 @@ namespace MI610ThirdEdition
             settings.RS485StartByte = mSaveConfigerBean.rs485StartByte.ToString();
             settings.LEDStandyStatus = mSaveConfigerBean.ledStandyStatus.ToString();
             settings.LEDReadCardStatus = mSaveConfigerBean.ledReadCardStatus.ToString();
-            settings.ReaderNetworkMode = mSaveConfigerBean.networkMode.ToString();
+            settings.ReaderNetworkMode = mSaveConfigerBean.transferModeSwitch.ToString();
             settings.OutputMode = mSaveConfigerBean.outputMode.ToString();
 
             return settings;

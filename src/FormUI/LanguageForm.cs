@@ -1,5 +1,4 @@
 namespace MI610ThirdEdition.FormUI {
-    using MI610ThirdEdition.Tools;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
