@@ -19,6 +19,7 @@
 #define STREAM_MS       300
 #define SELECT_MS       50
 #define RX_MAX          4096
+#define MAX_CLIENTS     16
 
 static int tag_count;
 static int tag_len[UHF_MAX_TAGS];
@@ -46,12 +47,12 @@ static long long now_ms(void)
 static int send_all(int fd, const unsigned char *buf, int len)
 {
     while (len > 0) {
-        ssize_t n = send(fd, buf, (size_t)len, 0);
+        ssize_t n = send(fd, buf, (size_t)len, MSG_DONTWAIT);
 
         if (n < 0) {
             if (errno == EINTR)
                 continue;
-            return -1;
+            return -1;      /* also a client whose buffer is full: it stopped reading */
         }
         buf += n;
         len -= (int)n;
@@ -174,44 +175,79 @@ static int send_cards(struct client *c)
     return 0;
 }
 
-static void serve(int fd)
+/* Reads what a client sent and answers it. Returns -1 when the client is gone. */
+static int serve_read(struct client *c)
 {
-    struct client c;
+    ssize_t n = recv(c->fd, c->rx + c->rxlen, (size_t)(RX_MAX - c->rxlen), 0);
 
-    memset(&c, 0, sizeof(c));
-    c.fd = fd;
-    c.tcp_mode = -1;
+    if (n == 0)
+        return -1;
+    if (n < 0)
+        return errno == EINTR ? 0 : -1;
+    c->rxlen += (int)n;
+    return process_rx(c);
+}
+
+/* Serves every client at once: a client the program left open does not block the next one. */
+static void serve(int lfd)
+{
+    struct client c[MAX_CLIENTS];
+    int i;
+
+    for (i = 0; i < MAX_CLIENTS; i++)
+        c[i].fd = -1;
 
     for (;;) {
         fd_set rd;
         struct timeval tv;
-        int r;
+        int r, maxfd = lfd;
 
         FD_ZERO(&rd);
-        FD_SET(fd, &rd);
+        FD_SET(lfd, &rd);
+        for (i = 0; i < MAX_CLIENTS; i++) {
+            if (c[i].fd >= 0) {
+                FD_SET(c[i].fd, &rd);
+                if (c[i].fd > maxfd)
+                    maxfd = c[i].fd;
+            }
+        }
         tv.tv_sec = 0;
         tv.tv_usec = SELECT_MS * 1000;
-        r = select(fd + 1, &rd, NULL, NULL, &tv);
-        if (r < 0 && errno != EINTR)
+        r = select(maxfd + 1, &rd, NULL, NULL, &tv);
+        if (r < 0) {
+            if (errno == EINTR)
+                continue;
+            perror("select");
             return;
-        if (r > 0 && FD_ISSET(fd, &rd)) {
-            ssize_t n = recv(fd, c.rx + c.rxlen, (size_t)(RX_MAX - c.rxlen), 0);
-
-            if (n == 0)
-                return;
-            if (n < 0) {
-                if (errno == EINTR)
-                    continue;
-                return;
-            }
-            c.rxlen += (int)n;
-            if (process_rx(&c) < 0)
-                return;
         }
-        if (c.tcp_mode >= 0 && c.have_format && now_ms() >= c.next_stream) {
-            if (send_cards(&c) < 0)
-                return;
-            c.next_stream = now_ms() + STREAM_MS;
+        if (r > 0 && FD_ISSET(lfd, &rd)) {
+            int fd = accept(lfd, NULL, NULL);
+
+            for (i = 0; fd >= 0 && i < MAX_CLIENTS && c[i].fd >= 0; i++)
+                ;
+            if (fd >= 0 && i == MAX_CLIENTS) {
+                close(fd);      /* full */
+            } else if (fd >= 0) {
+                memset(&c[i], 0, sizeof(c[i]));
+                c[i].fd = fd;
+                c[i].tcp_mode = -1;
+            }
+        }
+        for (i = 0; i < MAX_CLIENTS; i++) {
+            int gone = 0;
+
+            if (c[i].fd < 0)
+                continue;
+            if (r > 0 && FD_ISSET(c[i].fd, &rd))
+                gone = serve_read(&c[i]) < 0;
+            if (!gone && c[i].tcp_mode >= 0 && c[i].have_format && now_ms() >= c[i].next_stream) {
+                gone = send_cards(&c[i]) < 0;
+                c[i].next_stream = now_ms() + STREAM_MS;
+            }
+            if (gone) {
+                close(c[i].fd);
+                c[i].fd = -1;
+            }
         }
     }
 }
@@ -264,16 +300,6 @@ int main(int argc, char **argv)
     printf("listening %d\n", port);
     fflush(stdout);
 
-    for (;;) {
-        int fd = accept(lfd, NULL, NULL);
-
-        if (fd < 0) {
-            if (errno == EINTR || errno == ECONNABORTED)
-                continue;
-            perror("accept");
-            return 1;
-        }
-        serve(fd);
-        close(fd);
-    }
+    serve(lfd);
+    return 1;
 }

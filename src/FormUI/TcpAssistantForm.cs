@@ -150,7 +150,6 @@ namespace MI610ThirdEdition.FormUI
                             IPAddress ip = IPAddress.Parse(mServerIp);
                             IPEndPoint ipEndpoint = new IPEndPoint(ip, mServerPort);
                             mSocketClient.Connect(ipEndpoint);
-                            mSocketClient.BeginReceive(mBufferStream, 0, mBufferStream.Length, SocketFlags.None, TCPReceiveCallback, mSocketClient);
                         }
                         else
                         {
@@ -160,7 +159,6 @@ namespace MI610ThirdEdition.FormUI
                                 // mSocketClient so the next click creates a new one.
                                 throw new Exception("");
                             }
-                            mSocketClient.BeginReceive(mBufferStream, 0, mBufferStream.Length, SocketFlags.None, TCPReceiveCallback, mSocketClient);
                         }
 
                         // 获取卡类型模式.
@@ -208,6 +206,9 @@ namespace MI610ThirdEdition.FormUI
                             mThread.Start();
                         }
 
+                        // Armed after the mode is set, so data already waiting on a kept socket is
+                        // parsed in the new mode.
+                        mSocketClient.BeginReceive(mBufferStream, 0, mBufferStream.Length, SocketFlags.None, TCPReceiveCallback, mSocketClient);
                         // 启动计时器.
                         mInventoryTotalInventoryDurationStartDateTime = DateTime.Now;
                     }

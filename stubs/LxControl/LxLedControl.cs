@@ -24,6 +24,12 @@ namespace LxControl
         public Alignment TextAlignment { get; set; }
         public int TotalCharCount { get; set; }
 
+        public LxLedControl()
+        {
+            // The designer sets a transparent BackColor, which a plain Control refuses without this.
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public void BeginInit()
         {
         }
