@@ -730,6 +730,19 @@ int UHFUpgradeFirmware(unsigned char addr, int packetIndex, int packetCount, uns
     return DEVICE_ERROR_OK;
 }
 
+/*
+ * Not in the driver: lets tests read the image of the last complete upgrade. Copies at most
+ * size bytes and returns its length, or -1 when no upgrade is complete.
+ */
+int UHFStubFirmwareImage(unsigned char *data, int size)
+{
+    if (!fw_done)
+        return -1;
+    if (data != NULL && size > 0)
+        memcpy(data, fw_image, (size_t)(size < fw_len ? size : fw_len));
+    return fw_len;
+}
+
 /* Frame builders for the network reader; they need no open communication. */
 static int build_command(unsigned char addr, unsigned char cmd, const unsigned char *body,
                          int bodylen, unsigned char *data, int *length, int size)

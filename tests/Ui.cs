@@ -144,8 +144,9 @@ namespace MI610ThirdEdition.Tests
             Run(() =>
             {
                 object owner = dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-                Get<ComboBox>(owner, "fileNameComboBox").Text = fileName;
-                Get<Button>(owner, "openSaveButton").PerformClick();
+                // The controls are private fields of FileDialog, which GetType() of the derived dialog does not see.
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner)).Text = fileName;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner)).PerformClick();
             });
         }
 

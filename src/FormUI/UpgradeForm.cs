@@ -103,13 +103,16 @@ namespace MI610ThirdEdition.FormUI
             int ret = ProtocoHelper.DEVICE_ERROR_OK;
             for (int i = 0; i < count; i++)
             {
+                bool stopped;
                 lock (mLockObject)
                 {
-                    if (!mIsUpgrading)
-                    {
-                        ShowResult(null);
-                        return;
-                    }
+                    stopped = !mIsUpgrading;
+                }
+                // Outside the lock: ShowResult takes it on the UI thread.
+                if (stopped)
+                {
+                    ShowResult(null);
+                    return;
                 }
                 int length = Math.Min(PACKET_SIZE, mFileData.Length - i * PACKET_SIZE);
                 byte[] packet = new byte[PACKET_SIZE];
