@@ -269,7 +269,8 @@ namespace MI610ThirdEdition
             settings.WgMode = mSaveConfigerBean.wgMode.ToString();
             settings.WgStartBytes = mSaveConfigerBean.startByte.ToString();
             settings.WGCardOrder = mSaveConfigerBean.cardOrder.ToString();
-            settings.Power = mSaveConfigerBean.power.ToString();
+            // The M610 keeps its power in m610Power, in hundredths; the file holds the listed value.
+            settings.Power = (mSaveConfigerBean.moduleType == ProtocoHelper.DEVICE_M610_READER_MDOULE ? mSaveConfigerBean.m610Power / 100 : mSaveConfigerBean.power).ToString();
             settings.OutputTime = mSaveConfigerBean.outputTime.ToString();
             settings.TriggerTime = mSaveConfigerBean.triggerTime.ToString();
             settings.FreqSpace = mSaveConfigerBean.freqSpace.ToString();
@@ -415,8 +416,11 @@ namespace MI610ThirdEdition
                     mRBtnInvertedOutput.Checked = false;
                     mRBtnForwradOutput.Checked = true;
                 }
-                // Power must fit in a byte (0 to 255), or Convert.ToByte throws.
-                SetPower(Convert.ToByte(settings.Power));
+                // Power must fit in a byte (0 to 255), or Convert.ToByte throws. SetPower shows an
+                // M610's power from mReadUHFConfigerBean.m610Power.
+                byte power = Convert.ToByte(settings.Power);
+                mReadUHFConfigerBean.m610Power = power * 100;
+                SetPower(power);
 
                 mTextOputTime.Text = settings.OutputTime;
                 mTextReadTime.Text = settings.TriggerTime;

@@ -55,9 +55,17 @@ namespace MI610ThirdEdition.Tests
             return Run(() => { T form = create(); form.Show(); return form; });
         }
 
+        /// <summary>
+        /// Reads a field, also one declared private in a base class (FileDialog's controls).
+        /// </summary>
         public static T Get<T>(object owner, string field)
         {
-            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null && type.BaseType != null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
         /// <summary>
@@ -136,17 +144,19 @@ namespace MI610ThirdEdition.Tests
         }
 
         /// <summary>
-        /// Answers an open or save file dialog with the given file name.
+        /// Answers an open or save file dialog with the given file name. The button's click is
+        /// posted, so a message box it opens (overwrite prompt) does not block the test.
         /// </summary>
         public static void AnswerFileDialog(string fileName)
         {
             Form dialog = WaitForm("DialogForm");
-            Run(() =>
+            Button button = Run(() =>
             {
                 object owner = dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
                 Get<ComboBox>(owner, "fileNameComboBox").Text = fileName;
-                Get<Button>(owner, "openSaveButton").PerformClick();
+                return Get<Button>(owner, "openSaveButton");
             });
+            sInvoker.BeginInvoke((Action)(() => button.PerformClick()));
         }
 
         public static void Close(Form form)
