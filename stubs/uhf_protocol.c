@@ -282,40 +282,26 @@ static int set_byte(unsigned char *field, unsigned char v)
     return DEVICE_ERROR_OK;
 }
 
-int UHFGetBuzzerandLed(unsigned char addr, unsigned char *value)
-{
-    (void)addr;
-    return get_byte(cfg.buzzer_led, value);
-}
+/* One Get and one Set call over a byte setting. */
+#define BYTE_SETTING(getter, setter, field) \
+    int getter(unsigned char addr, unsigned char *value) { (void)addr; return get_byte(cfg.field, value); } \
+    int setter(unsigned char addr, unsigned char value) { (void)addr; return set_byte(&cfg.field, value); }
 
-int UHFSetBuzzerAndLed(unsigned char addr, unsigned char value)
-{
-    (void)addr;
-    return set_byte(&cfg.buzzer_led, value);
-}
+BYTE_SETTING(UHFGetBuzzerandLed, UHFSetBuzzerAndLed, buzzer_led)
+BYTE_SETTING(UHFGetReaderWorkMode, UHFSetReaderWorkMode, work_mode)
+BYTE_SETTING(UHFGetReaderTriggerTime, UHFSetReaderTriggerTime, trigger_time)
+BYTE_SETTING(UHFGetReaderOuputTime, UHFSetReaderOuputTime, output_time)
+BYTE_SETTING(UHFGetNotTakeCardAwayTime, UHFSetNotTakeCardAwayTime, not_take_away)
+BYTE_SETTING(UHFGetWiegandMode, UHFSetWiegandMode, wg_mode)
+BYTE_SETTING(UHFGetAddress, UHFSetAddress, address)
+BYTE_SETTING(UHFGetLED, UHFSetLED, led)
+BYTE_SETTING(UHFGetReaderFunc, UHFSetReaderFunc, output_mode)
+BYTE_SETTING(UHFGetTransparentTransmissionModeSwitch, UHFSetTransparentTransmissionModeSwitch, transparent)
 
-int UHFGetReaderWorkMode(unsigned char addr, unsigned char *value)
+int UHFSetReaderInvalidTime(unsigned char addr, unsigned char value)
 {
     (void)addr;
-    return get_byte(cfg.work_mode, value);
-}
-
-int UHFSetReaderWorkMode(unsigned char addr, unsigned char value)
-{
-    (void)addr;
-    return set_byte(&cfg.work_mode, value);
-}
-
-int UHFGetReaderTriggerTime(unsigned char addr, unsigned char *value)
-{
-    (void)addr;
-    return get_byte(cfg.trigger_time, value);
-}
-
-int UHFSetReaderTriggerTime(unsigned char addr, unsigned char value)
-{
-    (void)addr;
-    return set_byte(&cfg.trigger_time, value);
+    return set_byte(&cfg.invalid_time, value);
 }
 
 int UHFGetWGFormat(unsigned char addr, unsigned char *labelSaveArea, unsigned char *startByte,
@@ -396,60 +382,6 @@ int UHFSetReaderFrequency(unsigned char addr, unsigned char readerType, unsigned
     return DEVICE_ERROR_OK;
 }
 
-int UHFGetReaderOuputTime(unsigned char addr, unsigned char *value)
-{
-    (void)addr;
-    return get_byte(cfg.output_time, value);
-}
-
-int UHFSetReaderOuputTime(unsigned char addr, unsigned char value)
-{
-    (void)addr;
-    return set_byte(&cfg.output_time, value);
-}
-
-int UHFGetNotTakeCardAwayTime(unsigned char addr, unsigned char *value)
-{
-    (void)addr;
-    return get_byte(cfg.not_take_away, value);
-}
-
-int UHFSetNotTakeCardAwayTime(unsigned char addr, unsigned char value)
-{
-    (void)addr;
-    return set_byte(&cfg.not_take_away, value);
-}
-
-int UHFSetReaderInvalidTime(unsigned char addr, unsigned char value)
-{
-    (void)addr;
-    return set_byte(&cfg.invalid_time, value);
-}
-
-int UHFGetWiegandMode(unsigned char addr, unsigned char *value)
-{
-    (void)addr;
-    return get_byte(cfg.wg_mode, value);
-}
-
-int UHFSetWiegandMode(unsigned char addr, unsigned char value)
-{
-    (void)addr;
-    return set_byte(&cfg.wg_mode, value);
-}
-
-int UHFGetAddress(unsigned char addr, unsigned char *value)
-{
-    (void)addr;
-    return get_byte(cfg.address, value);
-}
-
-int UHFSetAddress(unsigned char addr, unsigned char value)
-{
-    (void)addr;
-    return set_byte(&cfg.address, value);
-}
-
 int UHFGetBaudrate(unsigned char addr, int *baudrate)
 {
     (void)addr;
@@ -488,30 +420,6 @@ int UHFSetRS485Format(unsigned char addr, unsigned char *data, unsigned char len
     return DEVICE_ERROR_OK;
 }
 
-int UHFGetLED(unsigned char addr, unsigned char *value)
-{
-    (void)addr;
-    return get_byte(cfg.led, value);
-}
-
-int UHFSetLED(unsigned char addr, unsigned char value)
-{
-    (void)addr;
-    return set_byte(&cfg.led, value);
-}
-
-int UHFGetReaderFunc(unsigned char addr, unsigned char *value)
-{
-    (void)addr;
-    return get_byte(cfg.output_mode, value);
-}
-
-int UHFSetReaderFunc(unsigned char addr, unsigned char value)
-{
-    (void)addr;
-    return set_byte(&cfg.output_mode, value);
-}
-
 /* Switch 0 (no password check) and the 4-byte password 0. */
 int UHFGetReaderPwdAndAuthenticationMode(unsigned char addr, unsigned char *data,
                                          unsigned char *length, unsigned char size)
@@ -522,18 +430,6 @@ int UHFGetReaderPwdAndAuthenticationMode(unsigned char addr, unsigned char *data
     memset(data, 0, 5);
     *length = 5;
     return DEVICE_ERROR_OK;
-}
-
-int UHFGetTransparentTransmissionModeSwitch(unsigned char addr, unsigned char *value)
-{
-    (void)addr;
-    return get_byte(cfg.transparent, value);
-}
-
-int UHFSetTransparentTransmissionModeSwitch(unsigned char addr, unsigned char value)
-{
-    (void)addr;
-    return set_byte(&cfg.transparent, value);
 }
 
 /*
