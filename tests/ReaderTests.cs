@@ -16,7 +16,7 @@ namespace MI610ThirdEdition.Tests
 
         public ReaderTests()
         {
-            SetReader("3", null);
+            Ui.SetReader("3", null);
             mForm = Ui.Show(() => new Form1());
         }
 
@@ -25,13 +25,7 @@ namespace MI610ThirdEdition.Tests
             Ui.Close(mForm);
             // The program ends after its window closes; here the communication has to be closed.
             ProtocoHelper.DeviceExitCommunicate();
-            SetReader(null, null);
-        }
-
-        private static void SetReader(string module, string tags)
-        {
-            Environment.SetEnvironmentVariable("UHF_STUB_MODULE", module);
-            Environment.SetEnvironmentVariable("UHF_STUB_TAGS", tags);
+            Ui.SetReader(null, null);
         }
 
         private T Get<T>(string field)
@@ -87,7 +81,7 @@ namespace MI610ThirdEdition.Tests
         [Fact]
         public void ConnectWithoutReaderShowsNotFound()
         {
-            SetReader("none", null);
+            Ui.SetReader("none", null);
             ClickAndWait("mBtnConnect", "Not Found Device!");
             Assert.True(Ui.Run(() => Get<Button>("mBtnConnect").Enabled));
         }
@@ -100,10 +94,10 @@ namespace MI610ThirdEdition.Tests
         public void ConnectFillsPowerAndFrequencyListsByModuleType(string module, int powers, string power, int frequencies, string firstFrequency)
         {
             // A first open with another module type gives the reader its factory settings.
-            SetReader(module == "0" ? "1" : "0", null);
+            Ui.SetReader(module == "0" ? "1" : "0", null);
             ProtocoHelper.DeviceInitCommunicate(100, 0);
             ProtocoHelper.DeviceExitCommunicate();
-            SetReader(module, null);
+            Ui.SetReader(module, null);
             Connect();
             Ui.Run(() =>
             {
@@ -245,7 +239,7 @@ namespace MI610ThirdEdition.Tests
         [Fact]
         public void ReadTagListsCountsInDecimalOrHexByTabAndDeleteRecordClearsThem()
         {
-            SetReader("3", TAG1 + "," + TAG2);
+            Ui.SetReader("3", TAG1 + "," + TAG2);
             Connect();
             Ui.Run(() =>
             {

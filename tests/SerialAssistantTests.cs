@@ -21,16 +21,14 @@ namespace MI610ThirdEdition.Tests
 
         public SerialAssistantTests()
         {
-            Environment.SetEnvironmentVariable("UHF_STUB_MODULE", "3");
-            Environment.SetEnvironmentVariable("UHF_STUB_TAGS", TAGS);
+            Ui.SetReader("3", TAGS);
             mForm = Ui.Show(() => new Form1());
         }
 
         public void Dispose()
         {
             Ui.Close(mForm);
-            Environment.SetEnvironmentVariable("UHF_STUB_MODULE", null);
-            Environment.SetEnvironmentVariable("UHF_STUB_TAGS", null);
+            Ui.SetReader(null, null);
         }
 
         private Form OpenAssistant()
@@ -155,8 +153,7 @@ namespace MI610ThirdEdition.Tests
         [Fact]
         public void RefusedWhileConnected()
         {
-            Ui.Click(mForm, "mBtnConnect");
-            Assert.True(Ui.WaitUntil(() => Ui.Get<Label>(mForm, "mLabStatus").Text == "Connect Successful!"));
+            Ui.Connect(mForm);
             Ui.ClickMenu(mForm, "mRBtnSerialportAssistant");
             Assert.Equal("Please Disconnect Device!", Ui.AnswerMessageBox());
             Assert.True(Ui.WaitUntil(() => Ui.NoMessageBox()));

@@ -22,8 +22,7 @@ namespace MI610ThirdEdition.Tests
 
         public TcpAssistantTests()
         {
-            Environment.SetEnvironmentVariable("UHF_STUB_MODULE", "3");
-            Environment.SetEnvironmentVariable("UHF_STUB_TAGS", null);
+            Ui.SetReader("3", null);
             mForm = Ui.Show(() => new Form1());
         }
 
@@ -40,8 +39,7 @@ namespace MI610ThirdEdition.Tests
                 mReader.WaitForExit();
                 mReader.Dispose();
             }
-            Environment.SetEnvironmentVariable("UHF_STUB_MODULE", null);
-            Environment.SetEnvironmentVariable("UHF_STUB_TAGS", null);
+            Ui.SetReader(null, null);
         }
 
         /// <summary>
@@ -190,8 +188,7 @@ namespace MI610ThirdEdition.Tests
         [Fact]
         public void RefusedWhileTheMainWindowIsConnected()
         {
-            Ui.Click(mForm, "mBtnConnect");
-            Assert.True(Ui.WaitUntil(() => Ui.Get<Label>(mForm, "mLabStatus").Text == "Connect Successful!"));
+            Ui.Connect(mForm);
             Ui.ClickMenu(mForm, "mRBtnTcpAssistant");
             Assert.Equal("Please Disconnect Device!", Ui.AnswerMessageBox());
             Assert.True(Ui.Run(() => !Application.OpenForms.Cast<Form>().Any(f => f is FormUI.TcpAssistantForm)));

@@ -159,6 +159,24 @@ namespace MI610ThirdEdition.Tests
             sInvoker.BeginInvoke((Action)(() => button.PerformClick()));
         }
 
+        /// <summary>
+        /// Sets the simulated reader's module type and tags; null unsets them.
+        /// </summary>
+        public static void SetReader(string module, string tags)
+        {
+            Environment.SetEnvironmentVariable("UHF_STUB_MODULE", module);
+            Environment.SetEnvironmentVariable("UHF_STUB_TAGS", tags);
+        }
+
+        /// <summary>
+        /// Clicks Form1's Connect and waits for its status line to report the connection.
+        /// </summary>
+        public static void Connect(Form1 form)
+        {
+            Click(form, "mBtnConnect");
+            Assert.True(WaitUntil(() => Get<Label>(form, "mLabStatus").Text == "Connect Successful!"));
+        }
+
         public static void Close(Form form)
         {
             Run(() => form.Close());
