@@ -153,6 +153,9 @@ namespace MI610ThirdEdition.Tests
             Button button = Run(() =>
             {
                 object owner = dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                // Mono's dialog opens in the last folder it used, which may be gone since: its
+                // Open/Save then fails, so go to the file's folder first.
+                typeof(FileDialog).GetMethod("SetFileAndDirectory", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { fileName });
                 Get<ComboBox>(owner, "fileNameComboBox").Text = fileName;
                 return Get<Button>(owner, "openSaveButton");
             });
