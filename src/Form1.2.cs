@@ -512,9 +512,9 @@ namespace MI610ThirdEdition
                     break;
 
                 case 2:
-                    // readerType 2 reuses the channel-table listing with region 0. The arguments
-                    // are passed on 1-based minus 1, in the order shown.
-                    OnCbnSetFre(0, freqQuantity - 1, startFreq - 1);
+                    // readerType 2 reuses the channel-table listing with region 0. The 1-based
+                    // start and end channels are passed on minus 1, as the LS G2 path does.
+                    OnCbnSetFre(0, startFreq - 1, freqQuantity - 1);
                     break;
             }
 
@@ -729,6 +729,10 @@ namespace MI610ThirdEdition
                 return;
             }
             mReadType = 1;
+            lock (mLockObject) {
+                mIsConnecting = true;
+                mIsReadConfiger = true;
+            }
             Thread thread = new Thread(new ThreadStart(ConnenctDeviceThread));
             thread.Start();
         }
@@ -752,6 +756,9 @@ namespace MI610ThirdEdition
             if (!InitSaveConfigerBean())
                 return;
             mSaveType = 0;
+            lock (mLockObject) {
+                mIsSaveing = true;
+            }
             Thread writeThread = new Thread(new ThreadStart(SaveCongfigerThread));
             writeThread.Start();
         }

@@ -73,12 +73,12 @@ namespace MI610ThirdEdition
                     if (result != ProtocoHelper.DEVICE_ERROR_OK)
                     {
                         // On a failed frequency read, this waits up to 15 × 100 ms = 1.5 s and
-                        // then tries once more. It gives up early if mIsConnecting is cleared
-                        // meanwhile.
+                        // then tries once more. It gives up early if the connect or save that
+                        // called it is cancelled meanwhile.
                         for (int i = 0; i < 15; i++)
                         {
                             Thread.Sleep(100);
-                            if (mIsConnecting == false)
+                            if (mIsConnecting == false && mIsSaveing == false)
                             { 
                                 return false;
                             }
@@ -155,12 +155,8 @@ namespace MI610ThirdEdition
         /// </summary>    
         private void SaveCongfigerThread()
         {
-            // Other threads cancel the save by clearing mIsSaveing. Each step checks it through
-            // IsSaveCanceled or WaitForSaveRetry.
-            lock (mLockObject)
-            {
-                mIsSaveing = true;
-            }
+            // Other threads cancel the save by clearing mIsSaveing, which the click handler has
+            // raised. Each step checks it through IsSaveCanceled or WaitForSaveRetry.
             int result = 0;
             bool flag = SaveCongfiger(ref result);
 
@@ -603,6 +599,10 @@ namespace MI610ThirdEdition
             }
             // Save type 1 selects the factory-default messages when the save logs its result.
             mSaveType = 1;
+            lock (mLockObject)
+            {
+                mIsSaveing = true;
+            }
 
             Thread saveThread = new Thread(new ThreadStart(SaveCongfigerThread));
             saveThread.Start();
@@ -687,6 +687,10 @@ namespace MI610ThirdEdition
                 }
             }
 
+            lock (mLockObject)
+            {
+                mIsReadding = true;
+            }
             Thread readThread = new Thread(new ThreadStart(ReadTagThread));
             readThread.Start();
         }
@@ -697,10 +701,6 @@ namespace MI610ThirdEdition
         /// </summary>
         private void ReadTagThread()
         {
-            lock (mLockObject)
-            {
-                mIsReadding = true;
-            }
             byte[] rouuid = null;
             byte tagUidLen = 0;
             Int32 tagTotalLen = 0;
@@ -801,49 +801,57 @@ namespace MI610ThirdEdition
                     EpcBean epcbean = null;
                     mListView.Items.Clear();
                     mListView.BeginUpdate();
-                    foreach (KeyValuePair<String, EpcBean> kvp in mEpcList)
+                    // EndUpdate runs on every exit, so an early return or an error cannot leave the
+                    // list frozen.
+                    try
                     {
-                        epcbean = kvp.Value;
-                        if (epcbean != null)
+                        foreach (KeyValuePair<String, EpcBean> kvp in mEpcList)
                         {
-                            ListViewItem item = new ListViewItem();
-                            item.Text = (i + 1).ToString();
-                            // The number column follows the active tab: Wiegand shows a decimal
-                            // number, and RS485 shows hex cut to the RS485 output length.
-                            if (mTab.SelectedIndex == 0)    // wg模式
+                            epcbean = kvp.Value;
+                            if (epcbean != null)
                             {
-                                item.SubItems.Add(EpcToString(epcbean.epc, mComWgMode.SelectedIndex, mComStartBytes.SelectedIndex, mRBtnInvertedOutput.Checked).ToString());
+                                ListViewItem item = new ListViewItem();
+                                item.Text = (i + 1).ToString();
+                                // The number column follows the active tab: Wiegand shows a decimal
+                                // number, and RS485 shows hex cut to the RS485 output length.
+                                if (mTab.SelectedIndex == 0)    // wg模式
+                                {
+                                    item.SubItems.Add(EpcToString(epcbean.epc, mComWgMode.SelectedIndex, mComStartBytes.SelectedIndex, mRBtnInvertedOutput.Checked).ToString());
+                                }
+                                else if (mTab.SelectedIndex == 1)  // rs485模式,输出长度为mComRS485OutputLength
+                                {
+                                    item.SubItems.Add(EpcToHexString(epcbean.epc, Convert.ToInt32(mComRS485OutputLength.Text.Trim()), mComRS485StartByte.SelectedIndex, mRBtnRS485InvertedOutput.Checked));
+                                }
+                                else
+                                {
+                                    // Any tab other than Wiegand or RS485 stops filling the list.
+                                    return;
+                                }
+                                item.SubItems.Add(epcbean.count.ToString());
+                                item.SubItems.Add(epcbean.epc.Length.ToString());
+                                if (mTab.SelectedIndex == 0)   // wg模式
+                                {
+                                    item.SubItems.Add(EpcToString(epcbean.epc, mComWgMode.SelectedIndex, mComStartBytes.SelectedIndex, mRBtnInvertedOutput.Checked).ToString());
+                                }
+                                else if (mTab.SelectedIndex == 1)  // rs485模式,输出长度为mComRS485OutputLength
+                                {
+                                    item.SubItems.Add(Utils.ByteArrayToHexString(epcbean.epc));
+                                }
+                                else
+                                {
+                                    return;
+                                }
+                                mListView.Items.Add(item);
+                                // This scrolls to each newly added row, so the last tag stays in view.
+                                mListView.Items[mListView.Items.Count - 1].EnsureVisible();
+                                i++;
                             }
-                            else if (mTab.SelectedIndex == 1)  // rs485模式,输出长度为mComRS485OutputLength
-                            {
-                                item.SubItems.Add(EpcToHexString(epcbean.epc, Convert.ToInt32(mComRS485OutputLength.Text.Trim()), mComRS485StartByte.SelectedIndex, mRBtnRS485InvertedOutput.Checked));
-                            }
-                            else
-                            {
-                                // Any tab other than Wiegand or RS485 stops filling the list.
-                                return;
-                            }
-                            item.SubItems.Add(epcbean.count.ToString());
-                            item.SubItems.Add(epcbean.epc.Length.ToString());
-                            if (mTab.SelectedIndex == 0)   // wg模式
-                            {
-                                item.SubItems.Add(EpcToString(epcbean.epc, mComWgMode.SelectedIndex, mComStartBytes.SelectedIndex, mRBtnInvertedOutput.Checked).ToString());
-                            }
-                            else if (mTab.SelectedIndex == 1)  // rs485模式,输出长度为mComRS485OutputLength
-                            {
-                                item.SubItems.Add(Utils.ByteArrayToHexString(epcbean.epc));
-                            }
-                            else
-                            {
-                                return;
-                            }
-                            mListView.Items.Add(item);
-                            // This scrolls to each newly added row, so the last tag stays in view.
-                            mListView.Items[mListView.Items.Count - 1].EnsureVisible();
-                            i++;
                         }
                     }
-                    mListView.EndUpdate();
+                    finally
+                    {
+                        mListView.EndUpdate();
+                    }
                 }
             }
             catch (Exception)
@@ -853,8 +861,8 @@ namespace MI610ThirdEdition
         }
         /// <summary>
         /// This formats the Wiegand output as decimal. Modes 0 to 9 select 3 to 12 bytes, taken
-        /// from startByte and reversed when isReverse is set. The check against the tag length does
-        /// not include startByte.
+        /// from startByte and reversed when isReverse is set. Bytes past the tag's end give
+        /// "epc error".
         /// </summary>
         private String EpcToString(byte[] epc, int wgMode, int startByte, bool isReverse)
         {
@@ -905,7 +913,7 @@ namespace MI610ThirdEdition
                     return "epc error";
             }
 
-            if (outputlen > epc.Length)
+            if (startByte + outputlen > epc.Length)
             {
                 return "epc error";
             }
@@ -950,7 +958,7 @@ namespace MI610ThirdEdition
         private String EpcToHexString(byte[] epc, int outputLength, int startByte, bool isReverse)
         {
 
-            if (outputLength > epc.Length)
+            if (startByte + outputLength > epc.Length)
             {
                 return "epc error";
             }
@@ -974,6 +982,7 @@ namespace MI610ThirdEdition
         {
             AboutForm aboutForm = new AboutForm();
             aboutForm.ShowDialog();
+            aboutForm.Dispose();
         }
 
         /// <summary>

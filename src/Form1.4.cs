@@ -17,6 +17,7 @@ namespace MI610ThirdEdition
         {
             FormUI.UHFSetForm uhfSettingForm = new UHFSetForm();
             uhfSettingForm.ShowDialog();
+            uhfSettingForm.Dispose();
 
         }
 
@@ -158,6 +159,7 @@ namespace MI610ThirdEdition
         {
             LanguageForm languageForm = new LanguageForm(MulitLanguages.GetCurrentLanguageSetting());
             DialogResult result = languageForm.ShowDialog();
+            languageForm.Dispose();
 
             if (result == DialogResult.OK)
             {
@@ -389,7 +391,9 @@ namespace MI610ThirdEdition
                     case 152:
                         value = 9;
                         break;
-
+                    default:
+                        // An unknown code is reported as a parameters error by the catch below.
+                        throw new ArgumentOutOfRangeException("WgMode");
                 }
                 // Setting SelectedIndex raises mComWgMode_SelectedIndexChanged, which rebuilds
                 // mComStartBytes and selects 0. The saved start byte must therefore be applied
@@ -568,6 +572,7 @@ namespace MI610ThirdEdition
         {
             UpgradeForm upgradeForm = new UpgradeForm();
             upgradeForm.ShowDialog();
+            upgradeForm.Dispose();
         }
         #endregion
 
@@ -607,6 +612,7 @@ namespace MI610ThirdEdition
 
             SerailportAssistantForm serailportAssistantForm = new SerailportAssistantForm();
             serailportAssistantForm.ShowDialog();
+            serailportAssistantForm.Dispose();
         }
 
         private void mRBtnTcpAssistant_Click(object sender, EventArgs e)
@@ -619,6 +625,7 @@ namespace MI610ThirdEdition
 
             TcpAssistantForm tcpAssistantForm = new TcpAssistantForm();
             tcpAssistantForm.ShowDialog();
+            tcpAssistantForm.Dispose();
         }
 
         protected override void Dispose(bool disposing)

@@ -195,6 +195,12 @@ namespace MI610ThirdEdition
                 return;
             }
             mReadType = 0;
+            // Raised here, on the UI thread, so a second click finds the flag already set.
+            lock (mLockObject)
+            {
+                mIsConnecting = true;
+                mIsReadConfiger = true;
+            }
             Thread thread = new Thread(ConnenctDeviceThread);
             thread.Start();
 
@@ -205,14 +211,7 @@ namespace MI610ThirdEdition
         /// </summary>
         private void ConnenctDeviceThread()
         {
-            // The flags are raised here, on the worker thread, not in the click handler, so a
-            // second click that lands before this thread runs can pass the mIsConnecting check and
-            // start a second worker.
-            lock (mLockObject)
-            {
-                mIsConnecting = true;
-                mIsReadConfiger = true;
-            }
+            // The click handler has raised mIsConnecting and mIsReadConfiger before starting this.
             int ret = 0;
             bool isError = false;
             byte[] sendData = new byte[255];

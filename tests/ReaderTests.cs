@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -277,6 +278,57 @@ namespace MI610ThirdEdition.Tests
             Assert.True(Ui.WaitUntil(() => list.Items.Count == 0));
             ClickAndWait("mBtnReadTag", "Success!", true);
             Assert.Equal("1", Ui.Run(() => list.Items[0].SubItems[2].Text));
+        }
+
+        [Fact]
+        public void ADoubleClickRunsOneConnectAndOneTagRead()
+        {
+            Ui.SetReader("3", TAG1);
+            int connects = 0;
+            Ui.Run(() => Get<Label>("mLabStatus").TextChanged += (sender, e) =>
+            {
+                Label status = (Label)sender;
+                if (status.Text == "Connect Successful!")
+                {
+                    connects++;
+                    status.Text = "";
+                }
+            });
+            Ui.Click(mForm, "mBtnConnect");
+            Ui.Click(mForm, "mBtnConnect");
+            Assert.True(Ui.WaitUntil(() => connects > 0));
+            Thread.Sleep(1500);
+            Assert.Equal(1, Ui.Run(() => connects));
+
+            Ui.Click(mForm, "mBtnReadTag", true);
+            Ui.Click(mForm, "mBtnReadTag", true);
+            Assert.True(Ui.WaitUntil(() => Get<Label>("mLabStatus").Text == "Success!"));
+            Thread.Sleep(500);
+            Assert.Equal("1", Ui.Run(() => Get<ListView>("mListView").Items[0].SubItems[2].Text));
+        }
+
+        [Fact]
+        public void ReadTagShowsEpcErrorWhereTheOutputRunsPastTheTagAndLeavesTheListPainting()
+        {
+            // An 8-byte EPC: the reader's default start byte 9 lies past its end on both tabs.
+            Ui.SetReader("3", "300833B2DDD90140");
+            Connect();
+            ListView list = Get<ListView>("mListView");
+            ClickAndWait("mBtnReadTag", "Success!", true);
+            Assert.Equal("epc error", Ui.Run(() => list.Items[0].SubItems[1].Text));
+            Ui.Run(() => Get<TabControl>("mTab").SelectedIndex = 1);
+            ClickAndWait("mBtnReadTag", "Success!", true);
+            Assert.Equal("epc error", Ui.Run(() => list.Items[0].SubItems[1].Text));
+
+            // The third tab, chosen while the read runs, stops the filling: Mono's ListView keeps
+            // its private "updating" flag set, and paints nothing, until EndUpdate.
+            Ui.Run(() => Get<TabControl>("mTab").SelectedIndex = 0);
+            ClickAndWait("mBtnReadTag", "Success!", true);
+            Ui.Run(() => Get<Label>("mLabStatus").Text = "");
+            Ui.Click(mForm, "mBtnReadTag", true);
+            Ui.Run(() => Get<TabControl>("mTab").SelectedIndex = 2);
+            Assert.True(Ui.WaitUntil(() => Get<Label>("mLabStatus").Text == "Success!"));
+            Assert.False(Ui.Run(() => Ui.Get<bool>(list, "updating")));
         }
 
         [Fact]
