@@ -126,6 +126,30 @@ namespace MI610ThirdEdition.Tests
         }
 
         [Fact]
+        public void OpenRightAfterCloseStartsNoSecondCapture()
+        {
+            Form assistant = OpenAssistant();
+            try
+            {
+                SetPort(assistant, "/dev/ttyS0 (COM1)");
+                Ui.Click(assistant, "mRBtnPollingMode");
+                Ui.Click(assistant, "mBtnOpenSerialport");
+                Assert.True(Ui.WaitUntil(() => Ui.Get<ListView>(assistant, "mListView").Items.Count >= 2));
+                // Close, then open again while the stopped thread still waits out its poll.
+                Ui.Click(assistant, "mBtnOpenSerialport");
+                Ui.Click(assistant, "mBtnOpenSerialport");
+                Assert.True(Ui.WaitUntil(() => Ui.Get<Control>(assistant, "mBtnOpenSerialport").Text == "Open Serialport", 3000), ButtonText(assistant));
+                int rows = Rows(assistant).Length;
+                System.Threading.Thread.Sleep(1500);
+                Assert.Equal(rows, Rows(assistant).Length);
+            }
+            finally
+            {
+                Ui.Close(assistant);
+            }
+        }
+
+        [Fact]
         public void OpenFailsWithNoPortOrNoReader()
         {
             Form assistant = OpenAssistant();

@@ -21,6 +21,10 @@ namespace MI610ThirdEdition.FormUI
         /// </summary>
         private int mMode;
         private object mLockObject = new object();
+        /// <summary>
+        /// The capture thread. A new one starts only after the last has ended.
+        /// </summary>
+        private Thread mTh;
 
         /// <summary>
         /// constructor
@@ -85,6 +89,11 @@ namespace MI610ThirdEdition.FormUI
             {
                 if (mIsStop == false)
                 {
+                    // A stopped thread that has not yet ended would see the flag raised again.
+                    if (mTh != null && mTh.IsAlive)
+                    {
+                        return;
+                    }
 
                     // Ends any previous session before a new init.
                     ProtocoHelper.DeviceExitCommunicate();
@@ -152,7 +161,7 @@ namespace MI610ThirdEdition.FormUI
                     mBtnOpenSerialport.Text = MulitLanguages.BUTTON_CLOSE_SERIALPORT + " ...";
 
                     //start thread
-                    Thread mTh = new Thread(SerialportAssistantThread);
+                    mTh = new Thread(SerialportAssistantThread);
                     mTh.Start();
                 }
                 else
@@ -338,8 +347,9 @@ namespace MI610ThirdEdition.FormUI
                 }
                 else
                 {
-                    // Resetting the flag makes the next click take the start branch.
+                    // Resetting the flag and the thread makes the next click take the start branch.
                     mIsStop = false;
+                    mTh = null;
                     this.mBtnOpenSerialport.Text = MulitLanguages.BUTTON_OPEN_SERIALPORT;
                     this.mBtnOpenSerialport.ForeColor = Color.Black;
                 }

@@ -22,6 +22,11 @@ namespace MI610ThirdEdition.FormUI
         private string mServerIp;
         private int mServerPort;
         private Socket mSocketClient;
+        /// <summary>
+        /// True while a receive is pending on mSocketClient, so a reconnect does not start a
+        /// second one on the shared buffer.
+        /// </summary>
+        private bool mIsReceiving;
         private uint mInventoriedQuality;
         private uint mSpeed;
         private uint mCommandDuration;
@@ -143,7 +148,7 @@ namespace MI610ThirdEdition.FormUI
                     try
                     {
                         // The socket is kept after a disconnect, so a later connect reuses it and
-                        // only starts a new receive.
+                        // only starts a new receive when none is pending.
                         if (mSocketClient == null)
                         {
                             mSocketClient = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
@@ -208,13 +213,18 @@ namespace MI610ThirdEdition.FormUI
 
                         // Armed after the mode is set, so data already waiting on a kept socket is
                         // parsed in the new mode.
-                        mSocketClient.BeginReceive(mBufferStream, 0, mBufferStream.Length, SocketFlags.None, TCPReceiveCallback, mSocketClient);
+                        if (!mIsReceiving)
+                        {
+                            mIsReceiving = true;
+                            mSocketClient.BeginReceive(mBufferStream, 0, mBufferStream.Length, SocketFlags.None, TCPReceiveCallback, mSocketClient);
+                        }
                         // 启动计时器.
                         mInventoryTotalInventoryDurationStartDateTime = DateTime.Now;
                     }
                     catch (Exception ex)
                     {
                         ShowMessage(0, MulitLanguages.MESSAGE_CONNECT_FAIL);
+                        mSocketClient?.Close();
                         mSocketClient = null;
                         return;
                     }
@@ -352,6 +362,7 @@ namespace MI610ThirdEdition.FormUI
             {
                 // A failed send drops the socket and puts the button back into the connect state.
                 ShowMessage(0, MulitLanguages.MESSAGE_CONNECT_FAIL);
+                mSocketClient?.Close();
                 mSocketClient = null;
                 ShowMessage(1, null);
             }
@@ -416,6 +427,7 @@ namespace MI610ThirdEdition.FormUI
                 {
                     if (!mIsRunning)
                     {
+                        mIsReceiving = false;
                         return;
                     }
                 }
@@ -429,7 +441,9 @@ namespace MI610ThirdEdition.FormUI
             catch (Exception ex)
             {
                 ShowMessage(0, MulitLanguages.MESSAGE_CONNECT_FAIL);
+                ((Socket)result.AsyncState).Close();
                 mSocketClient = null;
+                mIsReceiving = false;
                 ShowMessage(1, null);
             }
         }
