@@ -27,8 +27,7 @@ namespace MI610ThirdEdition.FormUI {
             // Item order is fixed: indices 0 to 3 must stay in step with both switches.
             object[] items = new object[] { "简体中文", "English", MulitLanguages.LANGUAGE_OTHER, "Unkonw" };
             this.mComLanguage.Items.AddRange(items);
-            string mCurrentLangugeSetting = this.mCurrentLangugeSetting;
-            switch (mCurrentLangugeSetting) {
+            switch (this.mCurrentLangugeSetting) {
                 case "en":
                     this.mComLanguage.SelectedIndex = 1;
                     break;
@@ -77,7 +76,7 @@ namespace MI610ThirdEdition.FormUI {
                                 MulitLanguages.SetLanguage("other");
                                 break;
                         }
-                        base.DialogResult = DialogResult.OK;
+                        this.DialogResult = DialogResult.OK;
                     }
                 }
             }

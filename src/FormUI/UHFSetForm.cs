@@ -23,7 +23,7 @@ namespace MI610ThirdEdition.FormUI {
         }
 
         private void mBtnCancel_Click(object sender, EventArgs e) {
-            base.Close();
+            this.Close();
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace MI610ThirdEdition.FormUI {
                     MessageBox.Show("Take away read interval time failed, Please input decimal!");
                     return;
                 }
-                if ((time < 1) || (time > 0xff)) {
+                if ((time < 1) || (time > 255)) {
                     MessageBox.Show("Please input take away read interval time between 1 and 255");
                 } else {
                     // The range check above makes the byte cast lossless: "255" sends 0xFF. The
