@@ -135,7 +135,7 @@ namespace MI610ThirdEdition
                         throw e;
                     }
                     mTextAddress.Text = ((int)mReadUHFConfigerBean.address).ToString();
-                    mComBaudrate.Text = mReadUHFConfigerBean.baudrate.ToString();
+                    mComBaudrate.Text = mReadUHFConfigerBean.baudrate;
                     mComRS485OutputLength.Text = (mReadUHFConfigerBean.rs485OutputLength).ToString();
 
                     if (mReadUHFConfigerBean.rs485OutputSetting == 0) {
@@ -211,18 +211,18 @@ namespace MI610ThirdEdition
                     // mReadType tells a first connect apart from a later re-read. Only a connect
                     // sets mIsConnected.
                     if (mReadType == ProtocoHelper.READ_TYPE_CONNECT) {
-                        WriteLogcat((int)0, MulitLanguages.MESSAGE_CONNECT_SUCCESFUL);
+                        WriteLogcat(0, MulitLanguages.MESSAGE_CONNECT_SUCCESFUL);
                         mIsConnected = true;
                     } else {
-                        WriteLogcat((int)0, MulitLanguages.MESSAGE_READ_CONFIGURATION_OK);
+                        WriteLogcat(0, MulitLanguages.MESSAGE_READ_CONFIGURATION_OK);
                     }
                 }
             } catch (Exception e) {
                 if (mReadType == ProtocoHelper.READ_TYPE_CONNECT) {
-                    WriteLogcat((int)0, MulitLanguages.MESSAGE_CONNECT_FAIL);
+                    WriteLogcat(0, MulitLanguages.MESSAGE_CONNECT_FAIL);
                     mIsConnected = false;
                 } else {
-                    WriteLogcat((int)0, MulitLanguages.MESSAGE_CONFIGURATION_ERROR);
+                    WriteLogcat(0, MulitLanguages.MESSAGE_CONFIGURATION_ERROR);
                 }
             }
         }
@@ -681,7 +681,7 @@ namespace MI610ThirdEdition
             Byte pByte = 0;
             ProtocoHelper.HandShakeConnect(mAddr, 0, ref pByte);
             ProtocoHelper.DeviceExitCommunicate();
-            WriteLogcat((int)0, MulitLanguages.MESSAGE_DISCONNECTED);
+            WriteLogcat(0, MulitLanguages.MESSAGE_DISCONNECTED);
         }
         /// <summary>
         /// Continuous reading ignores the trigger time, so the field is made read-only and greyed
@@ -722,8 +722,7 @@ namespace MI610ThirdEdition
                 if (mIsReadding)
                     return;
             }
-            Byte resultCode = 0;
-            resultCode = ProtocoHelper.DeviceInitCommunicate(100, 0);
+            Byte resultCode = ProtocoHelper.DeviceInitCommunicate(100, 0);
             if (resultCode != ProtocoHelper.DEVICE_ERROR_OK) {
                 WriteLogcat(ProtocoHelper.DEVICE_ERROR_NOT_FOUND_DEVICE, MulitLanguages.MESSAGE_CONNECT_FAIL);
                 return;
@@ -918,7 +917,7 @@ namespace MI610ThirdEdition
                 }
                 // Convert.ToByte throws on text that is not a number from 0 to 255. The catch
                 // below then shows the exception's own message.
-                mSaveConfigerBean.rs485OutputLength = (byte)Convert.ToByte(mComRS485OutputLength.Text.Trim());
+                mSaveConfigerBean.rs485OutputLength = Convert.ToByte(mComRS485OutputLength.Text.Trim());
                 mSaveConfigerBean.rs485StartByte = (byte)mComRS485StartByte.SelectedIndex;
                 mSaveConfigerBean.ledStandyStatus = (byte)mComLEDStandbySataus.SelectedIndex;
                 mSaveConfigerBean.ledReadCardStatus = (byte)mComLEDReadCardStatus.SelectedIndex;

@@ -280,7 +280,7 @@ namespace MI610ThirdEdition
             settings.StartFreq = mSaveConfigerBean.startFreq.ToString();
             settings.Channel = mSaveConfigerBean.channel.ToString();
             settings.Area = mSaveConfigerBean.area.ToString();
-            settings.Baudrate = mSaveConfigerBean.baudrate.ToString();
+            settings.Baudrate = mSaveConfigerBean.baudrate;
             settings.Address = mSaveConfigerBean.address.ToString();
             settings.RS485WorkMode = mSaveConfigerBean.rs485WorkMode.ToString();
             settings.RS485OutputSetting = mSaveConfigerBean.rs485OutputSetting.ToString();

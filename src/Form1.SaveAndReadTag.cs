@@ -60,7 +60,7 @@ namespace MI610ThirdEdition
             System.Threading.Thread.Sleep(20);
             switch (ModuleType)
             {
-                case 3:
+                case ProtocoHelper.DEVICE_M610_READER_MDOULE:
                     result = ProtocoHelper.UHFGetWorkArea(mAddr, ref newWorkArea);
                     if (result != ProtocoHelper.DEVICE_ERROR_OK)
                     {
@@ -118,8 +118,8 @@ namespace MI610ThirdEdition
             int uhfFrequencyForm = -1;
             switch (bean.moduleType)
             {
-                case 0:
-                case 1:
+                case ProtocoHelper.DEVICE_HEDY_READER_MODULE:
+                case ProtocoHelper.DEVICE_OLD_READER_MODULE:
                     int startFreq = bean.startFreq;
                     if (startFreq >= 902000)
                     {
@@ -130,16 +130,16 @@ namespace MI610ThirdEdition
                         uhfFrequencyForm = 2;
                     }
                     break;
-                case 2:
+                case ProtocoHelper.DEVICE_LS_G2_READER_MODULE:
                     uhfFrequencyForm = 1;
                     break;
-                case 3:
+                case ProtocoHelper.DEVICE_M610_READER_MDOULE:
                     switch (bean.area)
                     {
-                        case 2:
+                        case (byte)FeedArea_M610E.US_ARE:
                             uhfFrequencyForm = 1;
                             break;
-                        case 3:
+                        case (byte)FeedArea_M610E.EU_ARE:
                             uhfFrequencyForm = 2;
                             break;
                     }
@@ -217,7 +217,6 @@ namespace MI610ThirdEdition
                 return false;
             }
 
-            param = 0;
             // LED switch goes in the high nibble and buzzer in the low nibble, so 1 and 1 give
             // 0x11. Values above 15 would spill into the other nibble or overflow the byte.
             param = mSaveConfigerBean.ledSwitch;
@@ -260,7 +259,7 @@ namespace MI610ThirdEdition
             }
 
             // The first argument is always passed as 1 here.
-            if ((result = ProtocoHelper.UHFSetWGFormat(mAddr, (byte)1, mSaveConfigerBean.startByte, mSaveConfigerBean.readUIDLen, mSaveConfigerBean.cardOrder)) != ProtocoHelper.DEVICE_ERROR_OK)
+            if ((result = ProtocoHelper.UHFSetWGFormat(mAddr, 1, mSaveConfigerBean.startByte, mSaveConfigerBean.readUIDLen, mSaveConfigerBean.cardOrder)) != ProtocoHelper.DEVICE_ERROR_OK)
             {
                 return true;
             }
@@ -269,7 +268,7 @@ namespace MI610ThirdEdition
                 return false;
             }
 
-            if ((result = ProtocoHelper.UHFSetReaderOuputTime(mAddr, (byte)(mSaveConfigerBean.outputTime))) != ProtocoHelper.DEVICE_ERROR_OK)
+            if ((result = ProtocoHelper.UHFSetReaderOuputTime(mAddr, mSaveConfigerBean.outputTime)) != ProtocoHelper.DEVICE_ERROR_OK)
             {
                 return true;
             }
@@ -280,7 +279,7 @@ namespace MI610ThirdEdition
 
             // On type 3 readers the work area is written before the frequency, followed by a 20 ms
             // pause.
-            if (mReadUHFConfigerBean.moduleType == 3)
+            if (mReadUHFConfigerBean.moduleType == ProtocoHelper.DEVICE_M610_READER_MDOULE)
             {
                 if ((result = ProtocoHelper.UHFSetWorkArea(mAddr, mSaveConfigerBean.area)) != ProtocoHelper.DEVICE_ERROR_OK)
                 {
@@ -308,7 +307,7 @@ namespace MI610ThirdEdition
 
             // Type 3 readers take their power through their own command. Every other type uses the
             // general power command.
-            if (mReadUHFConfigerBean.moduleType == 3)
+            if (mReadUHFConfigerBean.moduleType == ProtocoHelper.DEVICE_M610_READER_MDOULE)
             {
                 if ((result = ProtocoHelper.UHFSetM610Power(mAddr, mSaveConfigerBean.m610Power)) != ProtocoHelper.DEVICE_ERROR_OK)
                 {
@@ -382,7 +381,6 @@ namespace MI610ThirdEdition
 
             // This reuses param1[0] with standby status in the high nibble and read-card status in
             // the low nibble, so 0 and 1 give 0x01.
-            param1[0] = (byte)0;
             param1[0] = mSaveConfigerBean.ledStandyStatus;
             param1[0] <<= 4;
             param1[0] += mSaveConfigerBean.ledReadCardStatus;
@@ -412,7 +410,7 @@ namespace MI610ThirdEdition
 
             // Type 3 readers get a final configuration command with argument 1. The success
             // message is logged only after that command succeeds.
-            if (mReadUHFConfigerBean.moduleType == 3)
+            if (mReadUHFConfigerBean.moduleType == ProtocoHelper.DEVICE_M610_READER_MDOULE)
             {
                 if ((result = ProtocoHelper.UHFSetM610Configer(mAddr, 1)) != ProtocoHelper.DEVICE_ERROR_OK)
                 {
@@ -468,21 +466,21 @@ namespace MI610ThirdEdition
         /// Index 0 is 10 for type 0, 18 for type 1 and the raw index for type 2. For type 3 it is
         /// (index + minimum power) × 100, so index 5 with a minimum of 20 gives 2500.
         /// </summary>
-        private int UhfGetReaderPower(byte readerType, string hardwareVersion)
+        private int UhfGetReaderPower(byte moduleType, string hardwareVersion)
         {
-            switch (readerType)
+            switch (moduleType)
             {
-                case 0:
+                case ProtocoHelper.DEVICE_HEDY_READER_MODULE:
                     return (byte)(mComPower.SelectedIndex + 10);
 
-                case 1:
+                case ProtocoHelper.DEVICE_OLD_READER_MODULE:
                     return (byte)(mComPower.SelectedIndex + 18);
 
-                case 3:
+                case ProtocoHelper.DEVICE_M610_READER_MDOULE:
                     M610PowerRange power = M610PowerRange.GetPowerRange(hardwareVersion);
                     return ((mComPower.SelectedIndex + power.getMinPower()) * 100);
 
-                case 2:
+                case ProtocoHelper.DEVICE_LS_G2_READER_MODULE:
                     return (byte)(mComPower.SelectedIndex);
             }
             return 0;
@@ -493,17 +491,14 @@ namespace MI610ThirdEdition
         /// spacing. For types 0 and 1 in band 1, start 4 and end 10 give a start of 904000, 6
         /// channels and spacing 50.
         /// </summary>
-        private void UhfGetReaderFrquecy(byte readerType, ref byte freqSpace, ref byte freqQuantity, ref int startFreq, ref byte channel, ref byte area)
+        private void UhfGetReaderFrquecy(byte moduleType, ref byte freqSpace, ref byte freqQuantity, ref int startFreq, ref byte channel, ref byte area)
         {
-            int readerFrequencyModeSelectedIndex = 0;
-            int readerFrequencyEndSelectedIndex = 0;
-
-            readerFrequencyModeSelectedIndex = mComStartFreq.SelectedIndex;
-            readerFrequencyEndSelectedIndex = mComEndFreq.SelectedIndex;
-            switch (readerType)
+            int readerFrequencyModeSelectedIndex = mComStartFreq.SelectedIndex;
+            int readerFrequencyEndSelectedIndex = mComEndFreq.SelectedIndex;
+            switch (moduleType)
             {
-                case 0:
-                case 1:
+                case ProtocoHelper.DEVICE_HEDY_READER_MODULE:
+                case ProtocoHelper.DEVICE_OLD_READER_MODULE:
                     // Types 0 to 2 need the end strictly after the start. Type 3 allows the two to
                     // be equal, which is a single channel.
                     if (readerFrequencyEndSelectedIndex <= readerFrequencyModeSelectedIndex)
@@ -514,17 +509,17 @@ namespace MI610ThirdEdition
                     {
                         startFreq = 902000 + 500 * readerFrequencyModeSelectedIndex;
                         freqQuantity = (byte)(readerFrequencyEndSelectedIndex - readerFrequencyModeSelectedIndex);
-                        freqSpace = (byte)50;
+                        freqSpace = 50;
                         break;
                     }
                     else if (readerMode == 2)
                     {
                         startFreq = 865000 + 500 * readerFrequencyModeSelectedIndex;
                         freqQuantity = (byte)(readerFrequencyEndSelectedIndex - readerFrequencyModeSelectedIndex);
-                        freqSpace = (byte)50;
+                        freqSpace = 50;
                     }
                     break;
-                case 2:
+                case ProtocoHelper.DEVICE_LS_G2_READER_MODULE:
                     if (readerFrequencyEndSelectedIndex <= readerFrequencyModeSelectedIndex)
                     {
                         throw new Exception(MulitLanguages.MESSAGE_FREQ_ERROR);
@@ -534,7 +529,7 @@ namespace MI610ThirdEdition
                     freqSpace = 0;
                     freqQuantity = (byte)(readerFrequencyEndSelectedIndex + 1);
                     break;
-                case 3:
+                case ProtocoHelper.DEVICE_M610_READER_MDOULE:
                     if (readerFrequencyEndSelectedIndex < readerFrequencyModeSelectedIndex)
                     {
                         throw new Exception(MulitLanguages.MESSAGE_FREQ_ERROR);
@@ -547,14 +542,14 @@ namespace MI610ThirdEdition
                         {
                             throw new Exception(MulitLanguages.MESSAGE_FREQ_ERROR_QUANTITY);
                         }
-                        area = 2;
+                        area = (byte)FeedArea_M610E.US_ARE;
                         startFreq = readerFrequencyModeSelectedIndex;
                         freqQuantity = (byte)(readerFrequencyEndSelectedIndex - readerFrequencyModeSelectedIndex + 1);
-                        freqSpace = (byte)1;
+                        freqSpace = 1;
                     }
                     else if (readerMode == 2)
                     {
-                        area = 3;
+                        area = (byte)FeedArea_M610E.EU_ARE;
                         // In band 2, type 3 looks up the shown frequency text in
                         // mLdrFreqToM610Freq. Text that is not a key there throws.
                         startFreq = mLdrFreqToM610Freq[mComStartFreq.Text.Trim()];
@@ -625,7 +620,7 @@ namespace MI610ThirdEdition
             mComStartBytes.SelectedIndex = 9;
             switch (mReadUHFConfigerBean.moduleType)
             {
-                case 0:
+                case ProtocoHelper.DEVICE_HEDY_READER_MODULE:
                     // Type 0 defaults to the fourth power entry from the end. All other types
                     // default to the highest entry.
                     mComPower.SelectedIndex = (mComPower.Items.Count - 4);
@@ -639,8 +634,8 @@ namespace MI610ThirdEdition
             mComStartFreq.SelectedIndex = 0;
             switch (mReadUHFConfigerBean.moduleType)
             {
-                case 3:
-                    if (mReadUHFConfigerBean.area == 3)
+                case ProtocoHelper.DEVICE_M610_READER_MDOULE:
+                    if (mReadUHFConfigerBean.area == (byte)FeedArea_M610E.EU_ARE)
                     {
                         mComEndFreq.SelectedIndex = (mComEndFreq.Items.Count - 1);
                     }
@@ -708,7 +703,7 @@ namespace MI610ThirdEdition
             // The buffer holds 100 TAGINFO entries, matching the 100 passed to UHFReadTag. It is
             // freed at the end on every path.
             IntPtr tagInfoPtr = StructUtils<TAGINFO>.GetStructToIntPtr(100);
-            int result = ProtocoHelper.UHFReadTag(mAddr, tagInfoPtr, ref tagTotalLen, (int)100);
+            int result = ProtocoHelper.UHFReadTag(mAddr, tagInfoPtr, ref tagTotalLen, 100);
             if (result != ProtocoHelper.DEVICE_ERROR_OK)
             {
                 WriteLogcat(result, MulitLanguages.MESSAGE_READ_TAG_ERROR);
@@ -723,15 +718,15 @@ namespace MI610ThirdEdition
                 }
                 else
                 {
-                    TAGINFO[] taginfoTmp = StructUtils<TAGINFO>.IntPtrtToStructArray(tagInfoPtr, (int)tagTotalLen);
+                    TAGINFO[] taginfoTmp = StructUtils<TAGINFO>.IntPtrtToStructArray(tagInfoPtr, tagTotalLen);
                     for (int i = 0; i < taginfoTmp.Length; i++)
                     {
                         rouuid = Utils.GetSubByteArray(taginfoTmp[i].epcInfo, 0, taginfoTmp[i].epcInfoLength);
                         tagUidLen = taginfoTmp[i].epcInfoLength;
                         switch (mReadUHFConfigerBean.moduleType)
                         {
-                            case 0:
-                            case 1:
+                            case ProtocoHelper.DEVICE_HEDY_READER_MODULE:
+                            case ProtocoHelper.DEVICE_OLD_READER_MODULE:
                                 // Types 0 and 1 drop 3 leading bytes and 1 trailing byte, so 16
                                 // raw bytes give a 12-byte number copied from offset 3. Type 2
                                 // drops 2 leading bytes. Both require a length of at least 4 or 2.
@@ -739,11 +734,11 @@ namespace MI610ThirdEdition
                                 Array.Copy(rouuid, 3, epc, 0, epc.Length);
                                 break;
 
-                            case 3:
+                            case ProtocoHelper.DEVICE_M610_READER_MDOULE:
                                 epc = new byte[tagUidLen];
                                 Array.Copy(rouuid, 0, epc, 0, epc.Length);
                                 break;
-                            case 2:
+                            case ProtocoHelper.DEVICE_LS_G2_READER_MODULE:
                                 epc = new byte[tagUidLen - 2];
                                 Array.Copy(rouuid, 2, epc, 0, epc.Length);
                                 break;
@@ -816,7 +811,7 @@ namespace MI610ThirdEdition
                                 // number, and RS485 shows hex cut to the RS485 output length.
                                 if (mTab.SelectedIndex == 0)    // wg模式
                                 {
-                                    item.SubItems.Add(EpcToString(epcbean.epc, mComWgMode.SelectedIndex, mComStartBytes.SelectedIndex, mRBtnInvertedOutput.Checked).ToString());
+                                    item.SubItems.Add(EpcToString(epcbean.epc, mComWgMode.SelectedIndex, mComStartBytes.SelectedIndex, mRBtnInvertedOutput.Checked));
                                 }
                                 else if (mTab.SelectedIndex == 1)  // rs485模式,输出长度为mComRS485OutputLength
                                 {
@@ -831,7 +826,7 @@ namespace MI610ThirdEdition
                                 item.SubItems.Add(epcbean.epc.Length.ToString());
                                 if (mTab.SelectedIndex == 0)   // wg模式
                                 {
-                                    item.SubItems.Add(EpcToString(epcbean.epc, mComWgMode.SelectedIndex, mComStartBytes.SelectedIndex, mRBtnInvertedOutput.Checked).ToString());
+                                    item.SubItems.Add(EpcToString(epcbean.epc, mComWgMode.SelectedIndex, mComStartBytes.SelectedIndex, mRBtnInvertedOutput.Checked));
                                 }
                                 else if (mTab.SelectedIndex == 1)  // rs485模式,输出长度为mComRS485OutputLength
                                 {
@@ -941,8 +936,7 @@ namespace MI610ThirdEdition
         /// </summary>
         private String ByteArrayToUInt64(byte[] stream)
         {
-            UInt64 value = 0;
-            value = stream[0];
+            UInt64 value = stream[0];
 
             for (int i = 1; i < stream.Length; i++)
             {

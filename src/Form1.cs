@@ -194,7 +194,7 @@ namespace MI610ThirdEdition
                 WriteLogcat(ProtocoHelper.DEVICE_ERROR_NOT_FOUND_DEVICE,  MulitLanguages.MESSAGE_NOT_FOUND_DEVICE);
                 return;
             }
-            mReadType = 0;
+            mReadType = ProtocoHelper.READ_TYPE_CONNECT;
             // Raised here, on the UI thread, so a second click finds the flag already set.
             lock (mLockObject)
             {
@@ -261,7 +261,7 @@ namespace MI610ThirdEdition
                 // Module type 3 has a separate control board with its own firmware, hardware
                 // version and power commands. For this type the generic power read further down is
                 // skipped, so power must come from here.
-                if (moduleType == 3)
+                if (moduleType == ProtocoHelper.DEVICE_M610_READER_MDOULE)
                 {
                     //1.2.13 控制板获取固件版本
                     ret = ProtocoHelper.UHFGetM610FirmwareVersion(mAddr, ref sendData[0], ref length, (byte)sendData.Length);
@@ -334,7 +334,7 @@ namespace MI610ThirdEdition
                 mReadUHFConfigerBean.cardOrder = sendData[3];
                 lock (mLockObject) { Thread.Sleep(20); if (!mIsConnecting) { return; }; }
                 //1.2.18 读读写器输出功率
-                if (moduleType != 3)
+                if (moduleType != ProtocoHelper.DEVICE_M610_READER_MDOULE)
                 {
                     ret = ProtocoHelper.UHFGetReaderPower(mAddr, ref sendData[0]);
                     if (ret != ProtocoHelper.DEVICE_ERROR_OK)
@@ -364,7 +364,7 @@ namespace MI610ThirdEdition
                 // Type 3 must also read the work area before the frequency. Both branches store
                 // the same four frequency fields, so anything that later uses them must not assume
                 // which branch filled them.
-                if (mReadUHFConfigerBean.moduleType == 3)
+                if (mReadUHFConfigerBean.moduleType == ProtocoHelper.DEVICE_M610_READER_MDOULE)
                 {
                     //1.2.64 读取工作区域
                     ret = ProtocoHelper.UHFGetWorkArea(mAddr, ref area);
@@ -535,7 +535,7 @@ namespace MI610ThirdEdition
                 {
                     if (isError)
                     {//连接失败
-                        if (mReadType == 0)
+                        if (mReadType == ProtocoHelper.READ_TYPE_CONNECT)
                         {
                             WriteLogcat(ret, MulitLanguages.MESSAGE_CONNECT_FAIL);
                         }

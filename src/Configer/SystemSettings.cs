@@ -37,7 +37,7 @@ namespace MI610ThirdEdition.Configer
                 using (System.IO.StreamReader sr = new StreamReader(path, System.Text.Encoding.Default))
                 {
                     String content = sr.ReadToEnd();
-                    ReaderSettings settings = (ReaderSettings)FastJsonUtils<ReaderSettings>.JsonToDoMain(content);
+                    ReaderSettings settings = FastJsonUtils<ReaderSettings>.JsonToDoMain(content);
 
                     return settings;
                 }

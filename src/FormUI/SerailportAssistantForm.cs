@@ -107,7 +107,7 @@ namespace MI610ThirdEdition.FormUI
                     // at index 11, the inner text is "COM3", "3" is left after removing "COM", and
                     // nPort is 3.
                     int nLeftIndex = portName.IndexOf("(");
-                    string portStr = portName.Substring(nLeftIndex + 1, portName.Length - nLeftIndex - 2).ToString();
+                    string portStr = portName.Substring(nLeftIndex + 1, portName.Length - nLeftIndex - 2);
                     portStr = portStr.Substring(3, portStr.Length - 3);//remove "COM"
                     try
                     {

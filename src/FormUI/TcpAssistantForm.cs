@@ -726,7 +726,6 @@ namespace MI610ThirdEdition.FormUI
         /// <returns></returns>
         private string GetFreqString(int btFreq)
         {
-            string strFreqInfo = string.Empty;
             // Region 4 uses the user-defined start and interval. Example: start 915000, interval
             // 50, index 3 gives 915 + 3×500/1000 = 916.500.
             if (mFrequencyRegionBean.btRegion == 4) //自定义载波频率
@@ -734,19 +733,19 @@ namespace MI610ThirdEdition.FormUI
                 float m_FrequencyInterval = ((float)btFreq) * (float)(((int)mFrequencyRegionBean.btUserDefineFrequencyInterval) * 10);
                 float m_Btstatfreq = ((float)mFrequencyRegionBean.nUserDefineStartFrequency) / 1000;
                 float freq = m_Btstatfreq + m_FrequencyInterval / 1000;
-                return strFreqInfo = freq.ToString("0.000");
+                return freq.ToString("0.000");
             }
             else if (btFreq < 0x07)
             {
                 // Example: index 4 gives 865 + 2 = 867.00.
                 float freq = 865.0f + (Convert.ToInt32(btFreq) * (float)0.5);
-                return strFreqInfo = freq.ToString("0.00");
+                return freq.ToString("0.00");
             }
             else
             {
                 // Example: index 10 gives 902 + 3×0.5 = 903.50.
                 float freq = 902.0f + (Convert.ToInt32(btFreq) - 7) * (float)0.5;
-                return strFreqInfo = freq.ToString("0.00");
+                return freq.ToString("0.00");
             }
         }
         /// <summary>
