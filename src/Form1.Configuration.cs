@@ -129,7 +129,7 @@ namespace MI610ThirdEdition
                     // A failure while building the frequency lists is shown as a frequency error
                     // and then rethrown. The outer catch then marks the connect or read as failed.
                     try {
-                        DisposeReaderFrequense();
+                        ShowReaderFrequency();
                     } catch (Exception e) {
                         ShowMessage(0, MulitLanguages.MESSAGE_FREQ_ERROR);
                         throw e;
@@ -233,7 +233,7 @@ namespace MI610ThirdEdition
         /// returns early and leaves the start combo's enabled state unchanged. The other paths
         /// enable it.
         /// </summary>
-        private void DisposeReaderFrequense()
+        private void ShowReaderFrequency()
         {
             int s, i, j;
             if (mReadUHFConfigerBean.moduleType == ProtocoHelper.DEVICE_M610_READER_MDOULE) {

@@ -21,7 +21,7 @@ namespace MI610ThirdEdition
 
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void mRBtnDeleteRecord_Click(object sender, EventArgs e)
         {
             // With an empty list there is nothing to clear, so no confirmation is asked.
             if (mListView.Items.Count == 0)
@@ -439,7 +439,7 @@ namespace MI610ThirdEdition
                 byte area = Convert.ToByte(settings.Area);
 
                 // The frequency fields go into mReadUHFConfigerBean rather than into controls, and
-                // they are written before DisposeReaderFrequense runs.
+                // they are written before ShowReaderFrequency runs.
                 mReadUHFConfigerBean.moduleType = moduleYype;
                 mReadUHFConfigerBean.freqSpace = freqSpace;
                 mReadUHFConfigerBean.freqQuality = freqQuality;
@@ -447,7 +447,7 @@ namespace MI610ThirdEdition
                 mReadUHFConfigerBean.channel = channel;
                 mReadUHFConfigerBean.area = area;
 
-                DisposeReaderFrequense();
+                ShowReaderFrequency();
 
                 mComBaudrate.Text = settings.Baudrate;
                 mTextAddress.Text = settings.Address;

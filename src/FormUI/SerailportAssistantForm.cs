@@ -14,7 +14,7 @@ namespace MI610ThirdEdition.FormUI
         /// True while the capture thread runs. Clearing it under mLockObject asks the thread to
         /// leave its loop at the next check.
         /// </summary>
-        private bool mIsStop;
+        private bool mIsRunning;
         /// <summary>
         /// 0 is auto capture and 1 is polling. It is set before the thread starts and is read by
         /// the thread without the lock.
@@ -24,7 +24,7 @@ namespace MI610ThirdEdition.FormUI
         /// <summary>
         /// The capture thread. A new one starts only after the last has ended.
         /// </summary>
-        private Thread mTh;
+        private Thread mThread;
 
         /// <summary>
         /// constructor
@@ -84,13 +84,13 @@ namespace MI610ThirdEdition.FormUI
         /// <param name="e"></param>
         private void mBtnOpenSerialport_Click(object sender, EventArgs e)
         {
-            // Serializes start and stop with the thread's checks of mIsStop.
+            // Serializes start and stop with the thread's checks of mIsRunning.
             lock (mLockObject)
             {
-                if (mIsStop == false)
+                if (mIsRunning == false)
                 {
                     // A stopped thread that has not yet ended would see the flag raised again.
-                    if (mTh != null && mTh.IsAlive)
+                    if (mThread != null && mThread.IsAlive)
                     {
                         return;
                     }
@@ -156,19 +156,19 @@ namespace MI610ThirdEdition.FormUI
                     }
 
                     //change UI
-                    mIsStop = true;
+                    mIsRunning = true;
                     mBtnOpenSerialport.ForeColor = Color.Red;
                     mBtnOpenSerialport.Text = MulitLanguages.BUTTON_CLOSE_SERIALPORT + " ...";
 
                     //start thread
-                    mTh = new Thread(SerialportAssistantThread);
-                    mTh.Start();
+                    mThread = new Thread(SerialportAssistantThread);
+                    mThread.Start();
                 }
                 else
                 {
                     // This only requests a stop. The button text is reset by
                     // ProcessStopSerialportAssistantThread when the thread ends.
-                    mIsStop = false;
+                    mIsRunning = false;
 
                     if (mMode == 0)
                     {
@@ -200,7 +200,7 @@ namespace MI610ThirdEdition.FormUI
                         Thread.Sleep(200);
                         lock (mLockObject)
                         {
-                            if (mIsStop == false)
+                            if (mIsRunning == false)
                             {
                                 break;
                             }
@@ -213,7 +213,7 @@ namespace MI610ThirdEdition.FormUI
                     }
                     lock (mLockObject)
                     {
-                        if (mIsStop == false)
+                        if (mIsRunning == false)
                         {
                             break;
                         }
@@ -223,7 +223,7 @@ namespace MI610ThirdEdition.FormUI
                     {
                         lock (mLockObject)
                         {
-                            if (mIsStop == false)
+                            if (mIsRunning == false)
                             {
                                 break;
                             }
@@ -260,7 +260,7 @@ namespace MI610ThirdEdition.FormUI
                         Thread.Sleep(50);
                         lock (mLockObject)
                         {
-                            if (mIsStop == false)
+                            if (mIsRunning == false)
                             {
                                 isStopped = true;
                                 break;
@@ -279,7 +279,7 @@ namespace MI610ThirdEdition.FormUI
                 }
                 lock (mLockObject)
                 {
-                    if (mIsStop == false)
+                    if (mIsRunning == false)
                     {
                         break;
                     }
@@ -348,8 +348,8 @@ namespace MI610ThirdEdition.FormUI
                 else
                 {
                     // Resetting the flag and the thread makes the next click take the start branch.
-                    mIsStop = false;
-                    mTh = null;
+                    mIsRunning = false;
+                    mThread = null;
                     this.mBtnOpenSerialport.Text = MulitLanguages.BUTTON_OPEN_SERIALPORT;
                     this.mBtnOpenSerialport.ForeColor = Color.Black;
                 }
@@ -365,7 +365,7 @@ namespace MI610ThirdEdition.FormUI
             {
                 // Closing asks the thread to stop. The 50 ms sleep gives it time to see the flag
                 // before the helper is stopped.
-                mIsStop = false;
+                mIsRunning = false;
             }
             Thread.Sleep(50);
             if (mMode == 0)
