@@ -8,7 +8,7 @@ using Xunit;
 namespace MI610ThirdEdition.Tests
 {
     /// <summary>
-    /// The language change (J11) and the About dialog and Help message (J13, J14).
+    /// The language change and the About dialog and Help message.
     /// </summary>
     public class LanguageTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace MI610ThirdEdition.Tests
 {
     /// <summary>
-    /// The TCP/IP assistant (J17) against the network reader stand-in (stubs/uhf_tcp_reader.c) on 127.0.0.1.
+    /// The TCP/IP assistant against the network reader stand-in (stubs/uhf_tcp_reader.c) on 127.0.0.1.
     /// </summary>
     public class TcpAssistantTests : IDisposable
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace MI610ThirdEdition.Tests
 {
     /// <summary>
-    /// The firmware upgrade (J15) through UpgradeForm as Form1's menu opens it, against the simulated reader.
+    /// The firmware upgrade through UpgradeForm as Form1's menu opens it, against the simulated reader.
     /// </summary>
     public class UpgradeTests : IDisposable
     {
